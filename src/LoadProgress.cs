@@ -176,10 +176,14 @@ public class LoadProgress : MonoBehaviour
 	public void S1_NextDialogue()
 	{
 		// Shows the next entry, hides the current one, then stores the count plus one. With 4
-		// saved, Dialogue[4] turns on, Dialogue[3] turns off and 5 is saved.
+		// saved, Dialogue[4] turns on, Dialogue[3] turns off and 5 is saved. With 0 saved no entry
+		// is shown yet, so Dialogue[0] turns on, nothing is hidden and 1 is saved.
 		int LoadLine = PlayerPrefs.GetInt("S1_LineSpoke");
 			Dialogue[LoadLine].SetActive(true);
-			Dialogue[LoadLine-1].SetActive(false);
+			if(LoadLine > 0)
+			{
+				Dialogue[LoadLine-1].SetActive(false);
+			}
 
         int IncLine = PlayerPrefs.GetInt("S1_LineSpoke") + 1;
 
