@@ -56,6 +56,9 @@ public class GameScene
 
     public GameObject this[string name] => Objects.First(o => o.name == name);
 
+    // The objects with scripts, to which Unity sends Start and Update.
+    public IEnumerable<GameObject> Scripted => Objects.Where(o => o.GetComponent<MonoBehaviour>() != null);
+
     GameObject Add(string name, bool active = true)
     {
         GameObject created = new GameObject(name);

@@ -35,7 +35,7 @@ while ((line = Console.ReadLine()) != null)
         for (int frames = (int)Math.Round(seconds / frame); frames > 0; frames--)
         {
             Time.deltaTime = frame;
-            foreach (GameObject scripted in scene.Objects.Where(o => o.activeSelf && o.GetComponent<MonoBehaviour>() != null))
+            foreach (GameObject scripted in scene.Scripted.Where(o => o.activeSelf))
             {
                 Run(() => scripted.SendMessage("Update"));
             }
@@ -75,7 +75,7 @@ void StartScene()
 {
     handle = SceneManager.GetActiveScene().handle;
     scene = new GameScene();
-    foreach (GameObject scripted in scene.Objects.Where(o => o.GetComponent<MonoBehaviour>() != null))
+    foreach (GameObject scripted in scene.Scripted)
     {
         Run(() => scripted.SendMessage("Start"));
     }

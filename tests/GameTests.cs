@@ -33,7 +33,7 @@ public class GameTests
     void Frame(float seconds)
     {
         Time.deltaTime = seconds;
-        foreach (GameObject scripted in scene.Objects.Where(o => o.GetComponent<MonoBehaviour>() != null))
+        foreach (GameObject scripted in scene.Scripted)
         {
             scripted.SendMessage("Update");
         }
