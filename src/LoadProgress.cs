@@ -177,8 +177,13 @@ public class LoadProgress : MonoBehaviour
 	{
 		// Shows the next entry, hides the current one, then stores the count plus one. With 4
 		// saved, Dialogue[4] turns on, Dialogue[3] turns off and 5 is saved. With 0 saved no entry
-		// is shown yet, so Dialogue[0] turns on, nothing is hidden and 1 is saved.
+		// is shown yet, so Dialogue[0] turns on, nothing is hidden and 1 is saved. At the last
+		// entry there is no next one: it stays shown and the count stays.
 		int LoadLine = PlayerPrefs.GetInt("S1_LineSpoke");
+		if(LoadLine >= Dialogue.Length)
+		{
+			return;
+		}
 			Dialogue[LoadLine].SetActive(true);
 			if(LoadLine > 0)
 			{

@@ -39,8 +39,9 @@ public class RewardAds : MonoBehaviour
         {
 
             // watchAds is static, so the ready state is shared by every RewardAds and survives
-            // scene loads while the app runs.
-            if (watchAds)
+            // scene loads while the app runs. With no video ready nothing is given and the
+            // cooldown stays over.
+            if (watchAds && Advertisement.IsReady("rewardedVideo"))
             {
                 PopupPrefab.SetActive(true);
 
@@ -67,10 +68,10 @@ public class RewardAds : MonoBehaviour
 
         _timeWatchAds -= Time.deltaTime;
 
-        // For 125.4 seconds left, minutes is 2 and seconds rounds to 5, shown as "02:05".
+        // For 125.4 seconds left, minutes is 2 and seconds is 5, shown as "02:05".
         int minutes = Mathf.FloorToInt(_timeWatchAds / 60F);
 
-        int seconds = Mathf.RoundToInt(_timeWatchAds % 60F);
+        int seconds = Mathf.FloorToInt(_timeWatchAds % 60F);
 
         TimeWatchAds.text = minutes.ToString("00") + ":" + seconds.ToString("00");
 

@@ -160,6 +160,14 @@ public class GameTests
         progress.S1_NextDialogue();
         Assert.Equal(new[] { "Dialogue1" }, DialogueShown);
         Assert.Equal(2, PlayerPrefs.GetInt("S1_LineSpoke"));
+
+        // Past the last of the five entries it stays shown.
+        for (int line = 2; line <= 5; line++)
+        {
+            progress.S1_NextDialogue();
+        }
+        Assert.Equal(new[] { "Dialogue4" }, DialogueShown);
+        Assert.Equal(5, PlayerPrefs.GetInt("S1_LineSpoke"));
     }
 
     [Fact]
@@ -210,6 +218,12 @@ public class GameTests
 
         Frame(126f);
         Assert.False(scene["TimeWatchAdsPrefab"].activeSelf);
+        UnityEngine.Advertisements.Advertisement.Ready = false;
+        ads.showReward();
+        Assert.False(scene["PopupPrefab"].activeSelf || scene["TimeWatchAdsPrefab"].activeSelf);
+        Assert.Equal(35, PlayerPrefs.GetInt("Gems"));
+
+        UnityEngine.Advertisements.Advertisement.Ready = true;
         ads.showReward();
         Assert.True(scene["PopupPrefab"].activeSelf && scene["TimeWatchAdsPrefab"].activeSelf);
         Assert.Equal(36, PlayerPrefs.GetInt("Gems"));

@@ -68,10 +68,5 @@ namespace UnityEngine
         {
             return (int)Math.Floor(f);
         }
-
-        public static int RoundToInt(float f)
-        {
-            return (int)Math.Round(f);
-        }
     }
 }
