@@ -15,8 +15,7 @@ public class LoadProgress : MonoBehaviour
 	// Use this for initialization
 	void Start () 
 	{
-		Scene sceneName = SceneManager.GetActiveScene();
-		string StoryName = sceneName.name;
+		string StoryName = SceneManager.GetActiveScene().name;
 		
 		// Dialogue is restored in every scene except MainMenu.
 		if (StoryName !="MainMenu")

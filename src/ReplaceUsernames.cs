@@ -14,7 +14,7 @@ public class ReplaceUsernames : MonoBehaviour
 		if(GameObject.FindWithTag("PlayerName") != null)
         {
 			GameObject PlayerName = GameObject.FindWithTag("PlayerName");
-			PlayerName.GetComponent<Text>().text = PlayerPrefs.GetString("S1_Name").ToString();
+			PlayerName.GetComponent<Text>().text = PlayerPrefs.GetString("S1_Name");
 			// Retagging the object means FindWithTag stops finding it. Each text is filled once,
 			// and the next object with the same tag is handled on a later frame.
 			PlayerName.tag = "cacarezaTag";
@@ -22,7 +22,7 @@ public class ReplaceUsernames : MonoBehaviour
         if(GameObject.FindWithTag("BabyName") != null)
 		{
         	GameObject BabyName = GameObject.FindWithTag("BabyName");
-			BabyName.GetComponent<Text>().text = PlayerPrefs.GetString("S1_BabyName").ToString();
+			BabyName.GetComponent<Text>().text = PlayerPrefs.GetString("S1_BabyName");
 			BabyName.tag = "cacarezaTag";
 		}
 	}

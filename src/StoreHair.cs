@@ -45,41 +45,41 @@ public class StoreHair : MonoBehaviour
         {
 
             case 1:
-                PricePrefab.text = Price1.ToString();
+                PricePrefab.text = Price1;
                 // An ID of "3" loads "S1/mainGirl/Hair/hair3"; a missing resource loads null,
                 // leaving the image without a sprite.
                 hairChange.sprite = Resources.Load<Sprite>("S1/mainGirl/Hair/hair" + Hair_ID1);
                 break;
             case 2:
-                PricePrefab.text = Price2.ToString();
+                PricePrefab.text = Price2;
                 hairChange.sprite = Resources.Load<Sprite>("S1/mainGirl/Hair/hair" + Hair_ID2);
                 break;
             case 3:
-                PricePrefab.text = Price3.ToString();
+                PricePrefab.text = Price3;
                 hairChange.sprite = Resources.Load<Sprite>("S1/mainGirl/Hair/hair" + Hair_ID3);
                 break;
             case 4:
-                PricePrefab.text = Price4.ToString();
+                PricePrefab.text = Price4;
                 hairChange.sprite = Resources.Load<Sprite>("S1/mainGirl/Hair/hair" + Hair_ID4);
                 break;
             case 5:
-                PricePrefab.text = Price5.ToString();
+                PricePrefab.text = Price5;
                 hairChange.sprite = Resources.Load<Sprite>("S1/mainGirl/Hair/hair" + Hair_ID5);
                 break;
             case 6:
-                PricePrefab.text = Price6.ToString();
+                PricePrefab.text = Price6;
                 hairChange.sprite = Resources.Load<Sprite>("S1/mainGirl/Hair/hair" + Hair_ID6);
                 break;
             case 7:
-                PricePrefab.text = Price7.ToString();
+                PricePrefab.text = Price7;
                 hairChange.sprite = Resources.Load<Sprite>("S1/mainGirl/Hair/hair" + Hair_ID7);
                 break;
             case 8:
-                PricePrefab.text = Price8.ToString();
+                PricePrefab.text = Price8;
                 hairChange.sprite = Resources.Load<Sprite>("S1/mainGirl/Hair/hair" + Hair_ID8);
                 break;
             case 9:
-                PricePrefab.text = Price9.ToString();
+                PricePrefab.text = Price9;
                 hairChange.sprite = Resources.Load<Sprite>("S1/mainGirl/Hair/hair" + Hair_ID9);
                 break;
         }
