@@ -281,6 +281,6 @@ public class LoadCharacter : MonoBehaviour
 
     public void S1_CharacterName()
     {
-        string CoupleName = PlayerPrefs.GetString("S1_Name");
+        string PlayerName = PlayerPrefs.GetString("S1_Name");
     }
 }

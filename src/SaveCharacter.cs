@@ -41,8 +41,8 @@ public class SaveCharacter : MonoBehaviour
     {
 		// The field is found by the object name "S1_NameField", not through the S1_NameField
 		// reference. An empty field saves an empty name.
-		string CoupleName = GameObject.Find("S1_NameField").GetComponent<InputField>().text;
-		PlayerPrefs.SetString("S1_Name",CoupleName);
+		string PlayerName = GameObject.Find("S1_NameField").GetComponent<InputField>().text;
+		PlayerPrefs.SetString("S1_Name",PlayerName);
     }
     
     public void S1_BabyName(int num)

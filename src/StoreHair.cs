@@ -112,51 +112,51 @@ public class StoreHair : MonoBehaviour
     {
         // Compares against the stored LatestPriceGems value, not the PriceN field of the page
         // shown. With neither key saved, both read 0 and the purchase goes through.
-        int s = 1;
-        int Coins = PlayerPrefs.GetInt("Gems");
+        int HairStyle = 1;
+        int Gems = PlayerPrefs.GetInt("Gems");
         int Price = PlayerPrefs.GetInt("LatestPriceGems");
-        if (Coins >= Price)
+        if (Gems >= Price)
         {
             switch (pagenum)
             {
 
                 case 1:
-                    // A non-numeric ID makes TryParse set s to 0, and 0 is then saved as the
+                    // A non-numeric ID makes TryParse set HairStyle to 0, and 0 is then saved as the
                     // style.
-                    Int32.TryParse(Hair_ID1, out s);
-                    PlayerPrefs.SetInt("S1_HairStyle", s);
+                    Int32.TryParse(Hair_ID1, out HairStyle);
+                    PlayerPrefs.SetInt("S1_HairStyle", HairStyle);
                     break;
                 case 2:
-                    Int32.TryParse(Hair_ID2, out s);
-                    PlayerPrefs.SetInt("S1_HairStyle", s);
+                    Int32.TryParse(Hair_ID2, out HairStyle);
+                    PlayerPrefs.SetInt("S1_HairStyle", HairStyle);
                     break;
                 case 3:
-                    Int32.TryParse(Hair_ID3, out s);
-                    PlayerPrefs.SetInt("S1_HairStyle", s);
+                    Int32.TryParse(Hair_ID3, out HairStyle);
+                    PlayerPrefs.SetInt("S1_HairStyle", HairStyle);
                     break;
                 case 4:
-                    Int32.TryParse(Hair_ID4, out s);
-                    PlayerPrefs.SetInt("S1_HairStyle", s);
+                    Int32.TryParse(Hair_ID4, out HairStyle);
+                    PlayerPrefs.SetInt("S1_HairStyle", HairStyle);
                     break;
                 case 5:
-                    Int32.TryParse(Hair_ID5, out s);
-                    PlayerPrefs.SetInt("S1_HairStyle", s);
+                    Int32.TryParse(Hair_ID5, out HairStyle);
+                    PlayerPrefs.SetInt("S1_HairStyle", HairStyle);
                     break;
                 case 6:
-                    Int32.TryParse(Hair_ID6, out s);
-                    PlayerPrefs.SetInt("S1_HairStyle", s);
+                    Int32.TryParse(Hair_ID6, out HairStyle);
+                    PlayerPrefs.SetInt("S1_HairStyle", HairStyle);
                     break;
                 case 7:
-                    Int32.TryParse(Hair_ID7, out s);
-                    PlayerPrefs.SetInt("S1_HairStyle", s);
+                    Int32.TryParse(Hair_ID7, out HairStyle);
+                    PlayerPrefs.SetInt("S1_HairStyle", HairStyle);
                     break;
                 case 8:
-                    Int32.TryParse(Hair_ID8, out s);
-                    PlayerPrefs.SetInt("S1_HairStyle", s);
+                    Int32.TryParse(Hair_ID8, out HairStyle);
+                    PlayerPrefs.SetInt("S1_HairStyle", HairStyle);
                     break;
                 case 9:
-                    Int32.TryParse(Hair_ID9, out s);
-                    PlayerPrefs.SetInt("S1_HairStyle", s);
+                    Int32.TryParse(Hair_ID9, out HairStyle);
+                    PlayerPrefs.SetInt("S1_HairStyle", HairStyle);
                     break;
             }
             // Runs only after S1_HairStyle is written. The object is found by its exact name; if
