@@ -113,9 +113,9 @@ public class StoreHair : MonoBehaviour
         // Compares against the stored LatestPriceGems value, not the PriceN field of the page
         // shown. With neither key saved, both read 0 and the purchase goes through.
         int HairStyle = 1;
-        int Gems = PlayerPrefs.GetInt("Gems");
+        int Coins = PlayerPrefs.GetInt("Gems");
         int Price = PlayerPrefs.GetInt("LatestPriceGems");
-        if (Gems >= Price)
+        if (Coins >= Price)
         {
             switch (pagenum)
             {
