@@ -46,10 +46,7 @@ public class RewardAds : MonoBehaviour
                 PopupPrefab.SetActive(true);
 
 
-                if (Advertisement.IsReady("rewardedVideo"))
-                {
-                    Advertisement.Show("rewardedVideo");
-                }
+                Advertisement.Show("rewardedVideo");
 
                 GameObject SaveRes = GameObject.Find("bg + SAVE + LOAD");
                 // Needs an object named "bg + SAVE + LOAD" with a SaveResources component.
